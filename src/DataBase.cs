@@ -1,0 +1,42 @@
+using System;
+
+namespace Heroscape_Custom_Card
+{
+    public class DataBase
+    {
+        public string DataName = "NotSet";
+        public int DataId;
+
+        /// <summary>
+        /// Expects "id,name". Any other field count leaves the defaults unchanged. A non-numeric id
+        /// makes Convert.ToInt32 throw.
+        /// </summary>
+        protected virtual void Parse(String csv)
+        {
+            var csvArray = csv.Split(',');
+
+            if (csvArray.Length != 2)
+            {
+                return;
+            }
+
+            DataId = Convert.ToInt32(csvArray[0]);
+            DataName = csvArray[1];
+        }
+
+        public virtual String ToCSV()
+        {
+            var comma = ',';
+
+            // Adds a trailing comma, so Split gives three fields and Parse rejects its own output.
+            var stringToReturn = DataId.ToString() + comma + DataName + comma;
+
+            return stringToReturn;
+        }
+
+        public override string ToString()
+        {
+            return DataName;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Drawing;
+using PdfSharp;
+using PdfSharp.Pdf;
+using PdfSharp.Drawing;
+
+namespace Heroscape_Custom_Card
+{
+    /// <summary>
+    /// Adds one Letter-sized page per image. Save ends the document, so a helper is used once.
+    /// </summary>
+    public class PdfHelper
+    {
+        public PdfDocument PdfDoc;
+        
+        private XGraphics _graphics;
+
+        public PdfHelper()
+        {
+            PdfDoc = new PdfDocument();
+        }
+
+        public void AddImagePage(Bitmap img)
+        {
+            var page = PdfDoc.Pages.Add(new PdfPage());
+            
+            page.Size = PageSize.Letter;
+
+            // Each page gets a new XGraphics. Only the last one is disposed in Save.
+            _graphics = XGraphics.FromPdfPage(page);
+            var image = XImage.FromGdiPlusImage(img);
+
+            
+            // The image is stretched to the full page, ignoring its aspect ratio.
+            _graphics.DrawImage(image, 0, 0, page.Width, page.Height);
+
+            image.Dispose();
+        }
+
+        public void Save(string path)
+        {
+            PdfDoc.Save(path);
+            PdfDoc.Close();
+
+            _graphics?.Dispose();
+            
+            PdfDoc.Dispose();
+        }
+    }
+}

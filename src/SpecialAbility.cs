@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Heroscape_Custom_Card;
+
+namespace Heroscape_Custom_Card
+{
+    public class SpecialAbility : IDrawable
+    {
+        public string AbilityName { get; set; }
+        public string AbilityDetails { get; set; }
+
+        private const int TextSeperationDistance = 45;
+
+        private Font _titleFont;
+        private Font _detailFont;
+
+        /// <summary>
+        /// Width 400 sets the detail text wrapping. Height 836 clips the measured details to the
+        /// card's ability area.
+        /// </summary>
+        private readonly Size _drawAreaSize = new Size(400, 836);
+
+        private Brush _brush;
+
+        private Point _drawPoint = new Point(0, 0);
+
+        /// <summary>
+        /// These markers replace commas and newlines in saved details, so a file line stays
+        /// "name,details". Details that already contain these sequences will not round-trip.
+        /// </summary>
+        private const string SafeChar = "#$^";
+        private const string SafeCharII = "&%*";
+
+        private const int MaxTitleLength = 15;
+        private const float MaxTitleWidth = 400;
+
+        public SpecialAbility(string abilityName, string abilitydetails, Font titleFont, Font textFont, Brush brush)
+        {
+            // The name is upper-cased on creation, but not when it is set through the property.
+            AbilityName = abilityName.ToUpper();
+            AbilityDetails = ConvertFromSafeFileString(abilitydetails);
+
+            _titleFont = titleFont;
+            _detailFont = textFont;
+
+            _brush = brush;
+        }
+        
+        /// <summary>
+        /// The height adds title height, detail height and 45px of separation. For example, 41 +
+        /// 120 + 45 gives 206.
+        /// </summary>
+        public Size GetTotalDrawSize(Graphics g)
+        {
+            var abilityMeasure = g.MeasureString(AbilityName, _titleFont);
+            var detailMeasure = g.MeasureString(AbilityDetails, _detailFont, _drawAreaSize);
+
+            var totalHeight = (int)(detailMeasure.Height + abilityMeasure.Height) + TextSeperationDistance;
+
+            return new Size((int)MaxTitleWidth, totalHeight);
+        }
+
+        public void Draw(Graphics g)
+        {
+            var totalDrawSize = GetTotalDrawSize(g);
+
+            g.DrawString(AbilityName, _titleFont, _brush, new RectangleF(_drawPoint, totalDrawSize));
+            
+            // The title is re-measured against the full area so the details start just below the
+            // title's wrapped height.
+            var abilityMeasure = g.MeasureString(AbilityName, _titleFont, totalDrawSize);
+
+            var heightOfTitle = (int) abilityMeasure.Height;
+
+            var detailDrawPoint = new Point(_drawPoint.X, _drawPoint.Y + heightOfTitle);
+
+            g.DrawString(AbilityDetails, _detailFont, _brush, new RectangleF(detailDrawPoint, totalDrawSize));
+        }
+
+        /// <summary>
+        /// Names longer than MaxTitleLength give an empty array.
+        /// </summary>
+        private string[] SplitTitleString()
+        {
+            var returnArray = new List<string>();
+
+            if (AbilityName.Length <= MaxTitleLength)
+            {
+                returnArray.Add(AbilityName);
+                return returnArray.ToArray();
+            }
+
+            return returnArray.ToArray();
+        }
+
+        internal void SetDrawPoint(Point startPoint)
+        {
+            _drawPoint = startPoint;
+        }
+
+        public override string ToString()
+        {
+            return AbilityName;
+        }
+
+        public void CleanUp()
+        {
+            //No need, font held by AbilityBuilder
+        }
+
+        /// <summary>
+        /// The name is written unescaped, so a comma in it breaks AbilityBuilder.AddAbility(string)
+        /// when loading.
+        /// </summary>
+        public string ToFileString()
+        {
+            return AbilityName + ',' + ConvertToSafeFileString(AbilityDetails);
+        }
+
+        private static string ConvertToSafeFileString(string strToConvert)
+        {
+            return strToConvert.Replace(",", SafeChar).Replace("\n", SafeCharII);
+        }
+
+        private static string ConvertFromSafeFileString(string strToConvert)
+        {
+            return strToConvert.Replace(SafeChar, ",").Replace(SafeCharII, "\n");
+        }
+
+        /// <summary>
+        /// Ordinal, case-sensitive comparison of both name and details.
+        /// </summary>
+        public bool IsSameData(SpecialAbility ability)
+        {
+            if (ability.AbilityName.Equals(AbilityName))
+            {
+                if (ability.AbilityDetails.Equals(AbilityDetails))
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+    }
+}
