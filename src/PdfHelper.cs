@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using PdfSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
@@ -27,7 +29,9 @@ namespace Heroscape_Custom_Card
 
             // Each page gets a new XGraphics. Only the last one is disposed in Save.
             _graphics = XGraphics.FromPdfPage(page);
-            var image = XImage.FromGdiPlusImage(img);
+            var stream = new MemoryStream();
+            img.Save(stream, ImageFormat.Png);
+            var image = XImage.FromStream(stream);
 
             
             // The image is stretched to the full page, ignoring its aspect ratio.

@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms share the display and the program's folder: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Heroscape_Custom_Card.Tests
+{
+    /// <summary>
+    /// Drives a shown form through its own controls, as a user would.
+    /// </summary>
+    internal static class FormDriver
+    {
+        public static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static void Type(Form form, string boxName, string text)
+        {
+            var box = Find<Control>(form, boxName);
+            box.Text = text;
+            // Raises Leave, which the form handles as the user moving on to another box.
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        public static void Click(Form form, string buttonName)
+        {
+            Find<Button>(form, buttonName).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void WaitFor(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(30), "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}
