@@ -1,0 +1,87 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static Heroscape_Custom_Card.Tests.FormDriver;
+
+namespace Heroscape_Custom_Card.Tests
+{
+    public class CardFileTests
+    {
+        private static readonly string[] Fields = { "UIName1", "UIName2", "comboBoxValkyrie", "UISpecies", "comboBoxRarity",
+            "UIClass", "UIPersonality", "UISize", "UILife", "UIMove", "UIRange", "UIAttack", "UIDefense", "UIPoints" };
+
+        private static void AddAbility(Form form, string name, string details)
+        {
+            Type(form, "UIAbilityName", name);
+            Type(form, "UIAbilityDetails", details);
+            Click(form, "buttonAddAbility");
+        }
+
+        [Fact]
+        public void CalculatePutsThePointsInThePointsBox()
+        {
+            using (var form = Shown(new MainForm()))
+            {
+                Type(form, "UILife", "4");
+                Type(form, "UIMove", "5");
+                Type(form, "UIRange", "1");
+                Type(form, "UIAttack", "3");
+                Type(form, "UIDefense", "4");
+                AddAbility(form, "Swift", "Move one more.");
+                AddAbility(form, "Stealth", "Hidden.");
+
+                Click(form, "buttonCalculatePoints");
+
+                Assert.Equal("105", Find<TextBox>(form, "UIPoints").Text);
+            }
+        }
+
+        [Fact]
+        public void SavedCardOpensAgainFieldForField()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cards")).FullName;
+            var image = Path.Combine(folder, "hero.png");
+            new Bitmap(10, 10).Save(image);
+            var path = Path.Combine(folder, "saved.hscard");
+            using (var form = Shown(new MainForm()))
+            {
+                Type(form, "UIName1", "Raelin");
+                Type(form, "UIName2", "the Kyrie");
+                Find<ComboBox>(form, "comboBoxValkyrie").SelectedIndex = 4;
+                Find<ComboBox>(form, "comboBoxRarity").SelectedIndex = 5;
+                Type(form, "UISpecies", "Kyrie");
+                Type(form, "UIClass", "Warlord");
+                Type(form, "UIPersonality", "Merciful");
+                Type(form, "UISize", "6");
+                Type(form, "UILife", "5");
+                Type(form, "UIMove", "6");
+                Type(form, "UIRange", "1");
+                Type(form, "UIAttack", "2");
+                Type(form, "UIDefense", "3");
+                Type(form, "UIPoints", "90");
+                AddAbility(form, "Flying", "Ignore elevations,\nwhen moving.");
+                AddAbility(form, "Defensive Aura", "Add 2, to defense.");
+                Find<TextBox>(form, "UILoadCharacterImage").Text = image;
+                Find<TextBox>(form, "UILoadCharacterSilhouette").Text = image;
+
+                // File > Save and File > Load, past their dialogs.
+                typeof(MainForm).GetMethod("SaveCurrentCard", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { path });
+                using (var opened = Shown(new MainForm()))
+                {
+                    typeof(MainForm).GetMethod("LoadCard", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(opened, new object[] { path });
+
+                    Assert.Equal(Fields.Select(name => Find<Control>(form, name).Text), Fields.Select(name => Find<Control>(opened, name).Text));
+                    var abilities = Find<ListBox>(opened, "listBoxAbilities").Items.Cast<SpecialAbility>();
+                    Assert.Equal(new[] { "FLYING|Ignore elevations,\nwhen moving.", "DEFENSIVE AURA|Add 2, to defense." },
+                        abilities.Select(ability => ability.AbilityName + "|" + ability.AbilityDetails));
+                    Assert.Equal(Program.SavedCardsPath + "Raelin the KyrieImage.png", Find<TextBox>(opened, "UILoadCharacterImage").Text);
+                    Assert.Equal(Program.SavedCardsPath + "Raelin the KyrieSilhouette.png", Find<TextBox>(opened, "UILoadCharacterSilhouette").Text);
+                    Assert.True(File.Exists(Program.SavedCardsPath + "Raelin the KyrieSilhouette.png"));
+                }
+            }
+        }
+    }
+}
