@@ -54,7 +54,7 @@ namespace Heroscape_Custom_Card
 
         /// <summary>
         /// Matches by name, so every ability sharing the edited one's name is rewritten. The new
-        /// title is stored as given and is not upper-cased here.
+        /// title is upper-cased, as SpecialAbility's constructor does.
         /// </summary>
         public void ReplaceAbility(SpecialAbility editedAbility, string abilityTitle, string abilityDetails)
         {
@@ -62,15 +62,15 @@ namespace Heroscape_Custom_Card
             {
                 if (previousAbility.AbilityName == editedAbility.AbilityName)
                 {
-                    previousAbility.AbilityName = abilityTitle;
+                    previousAbility.AbilityName = abilityTitle.ToUpper();
                     previousAbility.AbilityDetails = abilityDetails;
                 }
             }
         }
 
         /// <summary>
-        /// After RemoveAt the index still moves on, so of two adjacent abilities with the same name
-        /// the second one is skipped.
+        /// Removes every ability with that name. The index steps back after RemoveAt, so the
+        /// ability that moves into the removed one's place is checked too.
         /// </summary>
         public void RemoveAbility(SpecialAbility abilityToRemove)
         {
@@ -79,6 +79,7 @@ namespace Heroscape_Custom_Card
                 if (Abilities[i].AbilityName == abilityToRemove.AbilityName)
                 {
                     Abilities.RemoveAt(i);
+                    i--;
                 }
             }
         }
@@ -131,7 +132,7 @@ namespace Heroscape_Custom_Card
 
         /// <summary>
         /// Expects exactly "title,details". A line with no comma, or with extra commas, is silently
-        /// dropped. Details come from ToFileString, which escapes commas first.
+        /// dropped. Name and details come from ToFileString, which escapes their commas first.
         /// </summary>
         public void AddAbility(string csv)
         {

@@ -28,8 +28,8 @@ namespace Heroscape_Custom_Card
         {
             var comma = ',';
 
-            // Adds a trailing comma, so Split gives three fields and Parse rejects its own output.
-            var stringToReturn = DataId.ToString() + comma + DataName + comma;
+            // "id,name", the form Parse reads back.
+            var stringToReturn = DataId.ToString() + comma + DataName;
 
             return stringToReturn;
         }

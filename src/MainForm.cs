@@ -40,14 +40,14 @@ namespace Heroscape_Custom_Card
 
         #region Form Actions
         /// <summary>
-        /// The card is loaded here, before MainForm_Load fills the data lists and the valkyrie
-        /// combo.
+        /// The card is loaded on Load, after MainForm_Load (subscribed first, by
+        /// InitializeComponent) has filled the data lists and the valkyrie combo.
         /// </summary>
         public MainForm(string cardFilePath)
         {
             InitializeComponent();
             ImgBuildLock = new object();
-            LoadCard(cardFilePath);
+            Load += (sender, e) => LoadCard(cardFilePath);
         }
 
         public MainForm()

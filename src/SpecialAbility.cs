@@ -26,8 +26,8 @@ namespace Heroscape_Custom_Card
         private Point _drawPoint = new Point(0, 0);
 
         /// <summary>
-        /// These markers replace commas and newlines in saved details, so a file line stays
-        /// "name,details". Details that already contain these sequences will not round-trip.
+        /// These markers replace commas and newlines in saved names and details, so a file line
+        /// stays "name,details". Details that already contain these sequences will not round-trip.
         /// </summary>
         private const string SafeChar = "#$^";
         private const string SafeCharII = "&%*";
@@ -38,7 +38,7 @@ namespace Heroscape_Custom_Card
         public SpecialAbility(string abilityName, string abilitydetails, Font titleFont, Font textFont, Brush brush)
         {
             // The name is upper-cased on creation, but not when it is set through the property.
-            AbilityName = abilityName.ToUpper();
+            AbilityName = ConvertFromSafeFileString(abilityName).ToUpper();
             AbilityDetails = ConvertFromSafeFileString(abilitydetails);
 
             _titleFont = titleFont;
@@ -110,12 +110,11 @@ namespace Heroscape_Custom_Card
         }
 
         /// <summary>
-        /// The name is written unescaped, so a comma in it breaks AbilityBuilder.AddAbility(string)
-        /// when loading.
+        /// Name and details are both escaped, so the only comma left is the one between them.
         /// </summary>
         public string ToFileString()
         {
-            return AbilityName + ',' + ConvertToSafeFileString(AbilityDetails);
+            return ConvertToSafeFileString(AbilityName) + ',' + ConvertToSafeFileString(AbilityDetails);
         }
 
         private static string ConvertToSafeFileString(string strToConvert)
