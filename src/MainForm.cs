@@ -488,6 +488,7 @@ namespace Heroscape_Custom_Card
                 _abilityBuilderClass.RemoveAbility(ability);
                 UpdateAbilitiesListbox();
                 ClearAbilityUi();
+                _forceRefresh = true;
                 RefreshDisplayImage();
             }
         }

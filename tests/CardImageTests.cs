@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -22,6 +23,21 @@ namespace Heroscape_Custom_Card.Tests
                         {
                             return true;
                         }
+                    }
+                }
+            }
+            return false;
+        }
+
+        private static bool IsDark(Bitmap image, Rectangle area)
+        {
+            for (var x = area.Left; x < area.Right; x++)
+            {
+                for (var y = area.Top; y < area.Bottom; y++)
+                {
+                    if (image.GetPixel(x, y).GetBrightness() < 0.4)
+                    {
+                        return true;
                     }
                 }
             }
@@ -107,6 +123,26 @@ namespace Heroscape_Custom_Card.Tests
                 Type(form, "UILife", "four");
 
                 Assert.Equal("0", Find<TextBox>(form, "UILife").Text);
+            }
+        }
+
+        [Fact]
+        public void RemovedAbilityLeavesTheCard()
+        {
+            using (var form = Shown(new MainForm()))
+            {
+                var preview = Find<PictureBox>(form, "pictureBoxBuiltCard");
+                // The first ability's title at the preview's quarter size.
+                Func<bool> titleShows = () => IsDark((Bitmap)preview.Image, new Rectangle(839 / 4, 1290 / 4, 100, 9));
+                Type(form, "UIAbilityName", "Swift");
+                Type(form, "UIAbilityDetails", "Move one more.");
+                Click(form, "buttonAddAbility");
+                WaitFor(titleShows);
+
+                Find<ListBox>(form, "listBoxAbilities").SelectedIndex = 0;
+                Click(form, "buttonDeleteAbility");
+
+                WaitFor(() => !titleShows());
             }
         }
 
