@@ -39,8 +39,8 @@ namespace Heroscape_Custom_Card
         }
 
         /// <summary>
-        /// Each drawable is drawn shifted down by its number of lines: the fields that no drawable
-        /// places reuse the stat and trait drawables on the lines above and below them.
+        /// Each drawable is drawn shifted down by its offset: the fields that no drawable places
+        /// reuse the stat and trait drawables on the lines above and below theirs.
         /// </summary>
         public Bitmap BuildDisplayImage(UiDataClass uiData)
         {

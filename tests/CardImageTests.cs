@@ -11,37 +11,32 @@ namespace Heroscape_Custom_Card.Tests
 {
     public class CardImageTests
     {
-        private static bool IsDrawnOn(Bitmap card, Rectangle area)
-        {
-            using (var template = new Bitmap(Program.ImagePath + "Aquilla.png"))
-            {
-                for (var x = area.Left; x < area.Right; x++)
-                {
-                    for (var y = area.Top; y < area.Bottom; y++)
-                    {
-                        if (card.GetPixel(x, y).ToArgb() != template.GetPixel(x, y).ToArgb())
-                        {
-                            return true;
-                        }
-                    }
-                }
-            }
-            return false;
-        }
-
-        private static bool IsDark(Bitmap image, Rectangle area)
+        private static bool AnyPixel(Rectangle area, Func<int, int, bool> test)
         {
             for (var x = area.Left; x < area.Right; x++)
             {
                 for (var y = area.Top; y < area.Bottom; y++)
                 {
-                    if (image.GetPixel(x, y).GetBrightness() < 0.4)
+                    if (test(x, y))
                     {
                         return true;
                     }
                 }
             }
             return false;
+        }
+
+        private static bool IsDrawnOn(Bitmap card, Rectangle area)
+        {
+            using (var template = new Bitmap(Program.ImagePath + "Aquilla.png"))
+            {
+                return AnyPixel(area, (x, y) => card.GetPixel(x, y).ToArgb() != template.GetPixel(x, y).ToArgb());
+            }
+        }
+
+        private static bool IsDark(Bitmap image, Rectangle area)
+        {
+            return AnyPixel(area, (x, y) => image.GetPixel(x, y).GetBrightness() < 0.4);
         }
 
         [Fact]
