@@ -10,9 +10,6 @@ namespace Heroscape_Custom_Card.Tests
 {
     public class CardFileTests
     {
-        private static readonly string[] Fields = { "UIName1", "UIName2", "comboBoxValkyrie", "UISpecies", "comboBoxRarity",
-            "UIClass", "UIPersonality", "UISize", "UILife", "UIMove", "UIRange", "UIAttack", "UIDefense", "UIPoints" };
-
         private static void AddAbility(Form form, string name, string details)
         {
             Type(form, "UIAbilityName", name);
@@ -73,7 +70,7 @@ namespace Heroscape_Custom_Card.Tests
                 {
                     typeof(MainForm).GetMethod("LoadCard", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(opened, new object[] { path });
 
-                    Assert.Equal(Fields.Select(name => Find<Control>(form, name).Text), Fields.Select(name => Find<Control>(opened, name).Text));
+                    Assert.Equal(CardFields.Select(name => Find<Control>(form, name).Text), CardFields.Select(name => Find<Control>(opened, name).Text));
                     var abilities = Find<ListBox>(opened, "listBoxAbilities").Items.Cast<SpecialAbility>();
                     Assert.Equal(new[] { "FLYING|Ignore elevations,\nwhen moving.", "DEFENSIVE AURA|Add 2, to defense." },
                         abilities.Select(ability => ability.AbilityName + "|" + ability.AbilityDetails));

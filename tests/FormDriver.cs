@@ -13,6 +13,12 @@ namespace Heroscape_Custom_Card.Tests
     /// </summary>
     internal static class FormDriver
     {
+        /// <summary>
+        /// The form's boxes that hold the card's fields, abilities and image paths aside.
+        /// </summary>
+        public static readonly string[] CardFields = { "UIName1", "UIName2", "comboBoxValkyrie", "UISpecies", "comboBoxRarity",
+            "UIClass", "UIPersonality", "UISize", "UILife", "UIMove", "UIRange", "UIAttack", "UIDefense", "UIPoints" };
+
         public static T Shown<T>(T form) where T : Form
         {
             form.Show();

@@ -35,10 +35,8 @@ namespace Heroscape_Custom_Card.Tests
 
             using (var form = Shown(new MainForm(path)))
             {
-                var fields = new[] { "UIName1", "UIName2", "comboBoxValkyrie", "UISpecies", "comboBoxRarity", "UIClass", "UIPersonality", "UISize",
-                    "UILife", "UIMove", "UIRange", "UIAttack", "UIDefense", "UIPoints" };
                 Assert.Equal(new[] { "Sgt Drake", "Alexander", "Jandar", "Human", "UNIQUE HERO", "Soldiers", "Valiant", "5",
-                    "5", "6", "1", "3", "4", "110" }, fields.Select(name => Find<Control>(form, name).Text));
+                    "5", "6", "1", "3", "4", "110" }, CardFields.Select(name => Find<Control>(form, name).Text));
                 Assert.Equal("THORIAN SPEED", Find<ListBox>(form, "listBoxAbilities").Items.Cast<object>().Single().ToString());
             }
         }
