@@ -701,6 +701,8 @@ namespace Heroscape_Custom_Card
 
         private bool CopyImgFile(string source, string destination)
         {
+            // A file is never copied onto itself: under Mono that empties it before failing.
+            if (Path.GetFullPath(source) == Path.GetFullPath(destination)) return false;
             try
             {
                 // Overwrite is on, so saving the same card again replaces the earlier copy.
@@ -716,9 +718,8 @@ namespace Heroscape_Custom_Card
         private bool IsFilePathSavedCardsDirectory(string filePath)
         {
             var fileInfo = new FileInfo(filePath);
-            // This is an exact string comparison of directory names. Paths spelled differently do
-            // not match.
-            return (fileInfo.DirectoryName == Program.SavedCardsPath);
+            // DirectoryName has no trailing separator and SavedCardsPath has one.
+            return (fileInfo.DirectoryName + Path.DirectorySeparatorChar == Program.SavedCardsPath);
         }
 
         private void loadToolStripMenuItem_Click(object sender, EventArgs e)

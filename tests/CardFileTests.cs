@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static Heroscape_Custom_Card.Tests.FormDriver;
@@ -36,12 +35,19 @@ namespace Heroscape_Custom_Card.Tests
             }
         }
 
-        [Fact]
-        public void SavedCardOpensAgainFieldForField()
+        private static string NewImage()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cards")).FullName;
             var image = Path.Combine(folder, "hero.png");
             new Bitmap(10, 10).Save(image);
+            return image;
+        }
+
+        [Fact]
+        public void SavedCardOpensAgainFieldForField()
+        {
+            var image = NewImage();
+            var folder = Path.GetDirectoryName(image);
             var path = Path.Combine(folder, "saved.hscard");
             using (var form = Shown(new MainForm()))
             {
@@ -65,10 +71,10 @@ namespace Heroscape_Custom_Card.Tests
                 Find<TextBox>(form, "UILoadCharacterSilhouette").Text = image;
 
                 // File > Save and File > Load, past their dialogs.
-                typeof(MainForm).GetMethod("SaveCurrentCard", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { path });
+                Call(form, "SaveCurrentCard", path);
                 using (var opened = Shown(new MainForm()))
                 {
-                    typeof(MainForm).GetMethod("LoadCard", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(opened, new object[] { path });
+                    Call(opened, "LoadCard", path);
 
                     Assert.Equal(CardFields.Select(name => Find<Control>(form, name).Text), CardFields.Select(name => Find<Control>(opened, name).Text));
                     var abilities = Find<ListBox>(opened, "listBoxAbilities").Items.Cast<SpecialAbility>();
@@ -78,6 +84,33 @@ namespace Heroscape_Custom_Card.Tests
                     Assert.Equal(Program.SavedCardsPath + "Raelin the KyrieSilhouette.png", Find<TextBox>(opened, "UILoadCharacterSilhouette").Text);
                     Assert.True(File.Exists(Program.SavedCardsPath + "Raelin the KyrieSilhouette.png"));
                 }
+            }
+        }
+
+        [Fact]
+        public void SavingACardAgainKeepsItsImagesAndSavedCardsKeepsTheGivenPaths()
+        {
+            var image = NewImage();
+            var path = Path.Combine(Path.GetDirectoryName(image), "again.hscard");
+            using (var form = Shown(new MainForm()))
+            {
+                Type(form, "UIName1", "Grimnak");
+                Find<TextBox>(form, "UILoadCharacterImage").Text = image;
+                Find<TextBox>(form, "UILoadCharacterSilhouette").Text = image;
+                Call(form, "SaveCurrentCard", path);
+                Call(form, "LoadCard", path);
+                Call(form, "SaveCurrentCard", path);
+
+                Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Program.SavedCardsPath + "GrimnakImage.png"));
+                Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Program.SavedCardsPath + "GrimnakSilhouette.png"));
+
+                Find<TextBox>(form, "UILoadCharacterImage").Text = image;
+                Find<TextBox>(form, "UILoadCharacterSilhouette").Text = image;
+                Call(form, "SaveCurrentCard", Program.SavedCardsPath + "Grimnak.hscard");
+                Call(form, "LoadCard", Program.SavedCardsPath + "Grimnak.hscard");
+
+                Assert.Equal(image, Find<TextBox>(form, "UILoadCharacterImage").Text);
+                Assert.Equal(image, Find<TextBox>(form, "UILoadCharacterSilhouette").Text);
             }
         }
     }

@@ -46,6 +46,16 @@ namespace Heroscape_Custom_Card.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Calls one of the form's own methods, such as what File > Save and Load run past their
+        /// dialogs.
+        /// </summary>
+        public static void Call(Form form, string methodName, params object[] arguments)
+        {
+            form.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, arguments);
+        }
+
         public static void WaitFor(Func<bool> condition)
         {
             var clock = Stopwatch.StartNew();
