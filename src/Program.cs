@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Security;
 using System.Windows.Forms;
 
 namespace Heroscape_Custom_Card
@@ -46,7 +47,14 @@ namespace Heroscape_Custom_Card
             }
 
             var programPath = Assembly.GetExecutingAssembly().Location;
-            FileAssociater.Associate(CardFileExtension, "Heroscape_Custom_Card.Card", "Heroscape Card", programPath, programPath);
+            try
+            {
+                FileAssociater.Associate(CardFileExtension, "Heroscape_Custom_Card.Card", "Heroscape Card", programPath, programPath);
+            }
+            catch (Exception e) when (e is SecurityException || e is UnauthorizedAccessException)
+            {
+                // Without rights to write the registry the program still starts, unassociated.
+            }
         }
     }
 }
