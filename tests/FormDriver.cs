@@ -36,8 +36,7 @@ namespace Heroscape_Custom_Card.Tests
             var box = Find<Control>(form, boxName);
             box.Text = text;
             // Raises Leave, which the form handles as the user moving on to another box.
-            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(box, new object[] { EventArgs.Empty });
+            Call(box, "OnLeave", EventArgs.Empty);
         }
 
         public static void Click(Form form, string buttonName)
@@ -47,13 +46,13 @@ namespace Heroscape_Custom_Card.Tests
         }
 
         /// <summary>
-        /// Calls one of the form's own methods, such as what File > Save and Load run past their
+        /// Calls one of a control's own methods, such as what File > Save and Load run past their
         /// dialogs.
         /// </summary>
-        public static void Call(Form form, string methodName, params object[] arguments)
+        public static void Call(Control control, string methodName, params object[] arguments)
         {
-            form.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form, arguments);
+            control.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, arguments);
         }
 
         public static void WaitFor(Func<bool> condition)
