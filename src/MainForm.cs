@@ -234,8 +234,15 @@ namespace Heroscape_Custom_Card
                 // becomes 400x500. CenterImage shows it unscaled rather than stretched as the
                 // designer set it.
                 var temp = new Bitmap(_displayImage, _displayImage.Size.Width / 4, _displayImage.Size.Height / 4);
-                pictureBoxBuiltCard.SizeMode = PictureBoxSizeMode.CenterImage;
-                pictureBoxBuiltCard.Image = temp;
+                // Controls may only be changed on the UI thread. The preview it replaces is
+                // disposed there.
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    pictureBoxBuiltCard.SizeMode = PictureBoxSizeMode.CenterImage;
+                    var previous = pictureBoxBuiltCard.Image;
+                    pictureBoxBuiltCard.Image = temp;
+                    previous?.Dispose();
+                }));
                 // The full-size render is disposed only after the scaled copy exists, so the copy
                 // does not depend on it.
                 _displayImage.Dispose();

@@ -21,6 +21,8 @@ namespace Heroscape_Custom_Card.Tests
 
         public static T Shown<T>(T form) where T : Form
         {
+            // A control touched from a thread other than the form's throws, as under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             form.Show();
             Application.DoEvents();
             return form;
