@@ -561,19 +561,32 @@ namespace Heroscape_Custom_Card
         {
             var uiData = data as UiDataClass;
             if (uiData == null) return;
-            // The export uses its own ImageBuilder instead of _imageBuilder, so it does not share
-            // state with preview builds running on other tasks.
-            var imgBuilder = new ImageBuilder(Program.ApplicationPath);
-            var img = imgBuilder.BuildDisplayImage(uiData);
-            img.Save(Program.ApplicationPath + uiData.GetSaveNameNoExtension() + ".png");
-            var pdfHelper = new PdfHelper();
-            pdfHelper.AddImagePage(img);
-            // The PDF always has two pages: the card face first, then the fixed card back.
-            pdfHelper.AddImagePage(new Bitmap(Program.ImagePath+"back.png"));
-            pdfHelper.Save(Program.ApplicationPath + uiData.GetSaveNameNoExtension() + ".pdf");
-            // This runs on the worker task, so SaveCompleted marshals itself back to the UI thread
-            // before touching controls.
-            SaveCompleted();
+            try
+            {
+                // The export uses its own ImageBuilder instead of _imageBuilder, so it does not share
+                // state with preview builds running on other tasks.
+                var imgBuilder = new ImageBuilder(Program.ApplicationPath);
+                using (var img = imgBuilder.BuildDisplayImage(uiData))
+                using (var back = new Bitmap(Program.ImagePath + "back.png"))
+                {
+                    img.Save(Program.ApplicationPath + uiData.GetSaveNameNoExtension() + ".png");
+                    var pdfHelper = new PdfHelper();
+                    pdfHelper.AddImagePage(img);
+                    // The PDF always has two pages: the card face first, then the fixed card back.
+                    pdfHelper.AddImagePage(back);
+                    pdfHelper.Save(Program.ApplicationPath + uiData.GetSaveNameNoExtension() + ".pdf");
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("Error Occured While Saving :" + e.Message);
+            }
+            finally
+            {
+                // This runs on the worker task, so SaveCompleted marshals itself back to the UI thread
+                // before touching controls.
+                SaveCompleted();
+            }
         }
 
         private void UILoadCharacterImage_DragDrop(object sender, DragEventArgs e)

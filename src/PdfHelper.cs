@@ -27,7 +27,8 @@ namespace Heroscape_Custom_Card
             
             page.Size = PageSize.Letter;
 
-            // Each page gets a new XGraphics. Only the last one is disposed in Save.
+            // Each page gets a new XGraphics, disposed once its image is drawn, so the page's
+            // content is complete before Save writes the document.
             _graphics = XGraphics.FromPdfPage(page);
             var stream = new MemoryStream();
             img.Save(stream, ImageFormat.Png);
@@ -38,16 +39,22 @@ namespace Heroscape_Custom_Card
             _graphics.DrawImage(image, 0, 0, page.Width, page.Height);
 
             image.Dispose();
+            _graphics.Dispose();
         }
 
         public void Save(string path)
         {
-            PdfDoc.Save(path);
-            PdfDoc.Close();
+            try
+            {
+                PdfDoc.Save(path);
+                PdfDoc.Close();
+            }
+            finally
+            {
+                _graphics?.Dispose();
 
-            _graphics?.Dispose();
-            
-            PdfDoc.Dispose();
+                PdfDoc.Dispose();
+            }
         }
     }
 }
