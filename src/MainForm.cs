@@ -772,17 +772,19 @@ namespace Heroscape_Custom_Card
         private void LoadCard(string filePath)
         {
             var fileStream = new FileStream(filePath, FileMode.Open);
-            var fileReader = new StreamReader(fileStream);
-            var stringBuilder = new StringBuilder();
-            // Lines are joined with no separator, so the card text is parsed as one string
-            // whatever line breaks the file has.
-            while (!fileReader.EndOfStream)
+            // The reader closes the file also when the card fails to parse.
+            using (var fileReader = new StreamReader(fileStream))
             {
-                stringBuilder.Append(fileReader.ReadLine());
+                var stringBuilder = new StringBuilder();
+                // Lines are joined with no separator, so the card text is parsed as one string
+                // whatever line breaks the file has.
+                while (!fileReader.EndOfStream)
+                {
+                    stringBuilder.Append(fileReader.ReadLine());
+                }
+                var data = stringBuilder.ToString();
+                PopulateUisFromSave(new UiDataClass(data));
             }
-            var data = stringBuilder.ToString();
-            PopulateUisFromSave(new UiDataClass(data));
-            fileReader.Dispose();
 
         }
 
