@@ -23,8 +23,10 @@ namespace Heroscape_Custom_Card
             string icon,
             string application)
         {
-            var keyExtension = Registry.ClassesRoot.CreateSubKey(extension);
-            keyExtension?.SetValue("", progId);
+            using (var keyExtension = Registry.ClassesRoot.CreateSubKey(extension))
+            {
+                keyExtension?.SetValue("", progId);
+            }
 
             if (String.IsNullOrEmpty(progId))
             {
@@ -39,29 +41,33 @@ namespace Heroscape_Custom_Card
                 }
                 if (icon != null && key != null)
                 {
-                    key.CreateSubKey("DefaultIcon").SetValue("", ToShortPathName(icon));
+                    using (var keyIcon = key.CreateSubKey("DefaultIcon"))
+                    {
+                        keyIcon.SetValue("", ToShortPathName(icon));
+                    }
                 }
                 if (application != null && key != null)
                 {
-                    var keyShell = key.CreateSubKey(@"Shell\Open\Command");
-
-                    // The short path removes spaces in the executable path. "%1" is quoted so
-                    // document paths containing spaces still open.
-                    keyShell?.SetValue("", ToShortPathName(application) + " \"%1\"");
+                    using (var keyShell = key.CreateSubKey(@"Shell\Open\Command"))
+                    {
+                        // The short path removes spaces in the executable path. "%1" is quoted so
+                        // document paths containing spaces still open.
+                        keyShell?.SetValue("", ToShortPathName(application) + " \"%1\"");
+                    }
                 }
             }
         }
 
         /// <summary>
-        /// Only checks that the extension key exists, not where it points. The opened key is not
-        /// disposed.
+        /// Only checks that the extension key exists, not where it points.
         /// </summary>
         public static bool IsAssociated(string extension)
         {
-            var keyExtension =
-                Registry.ClassesRoot.OpenSubKey(extension, false);
-
-            return (keyExtension != null);
+            using (var keyExtension =
+                Registry.ClassesRoot.OpenSubKey(extension, false))
+            {
+                return (keyExtension != null);
+            }
         }
 
         /// <summary>
