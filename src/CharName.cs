@@ -47,6 +47,7 @@ namespace Heroscape_Custom_Card
             {
                 g.DrawString(Line2, TextFont, TextBrush, _secondPoint, format);
             }
+            format.Dispose();
         }
     }
 }

@@ -34,6 +34,7 @@ namespace Heroscape_Custom_Card
             format.Alignment = StringAlignment.Far;
 
             g.DrawString(_trait, TextFont, TextBrush, new RectangleF(SelectProperStartPoint(), _rectsize), format);
+            format.Dispose();
         }
     }
 }
