@@ -53,7 +53,8 @@ namespace Heroscape_Custom_Card
         /// </summary>
         public Size GetTotalDrawSize(Graphics g)
         {
-            var abilityMeasure = g.MeasureString(AbilityName, _titleFont);
+            // The title is measured at the width it wraps to in Draw.
+            var abilityMeasure = g.MeasureString(AbilityName, _titleFont, _drawAreaSize);
             var detailMeasure = g.MeasureString(AbilityDetails, _detailFont, _drawAreaSize);
 
             var totalHeight = (int)(detailMeasure.Height + abilityMeasure.Height) + TextSeperationDistance;
