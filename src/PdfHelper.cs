@@ -51,8 +51,6 @@ namespace Heroscape_Custom_Card
             }
             finally
             {
-                _graphics?.Dispose();
-
                 PdfDoc.Dispose();
             }
         }
