@@ -146,7 +146,7 @@ namespace Heroscape_Custom_Card
 
         /// <summary>
         /// Counts must match and every ability in the other builder needs an equal one here.
-        /// Duplicates are not counted one to one.
+        /// Each ability here matches only one ability of the other builder.
         /// </summary>
         public bool IsSameData(AbilityBuilder abilityBuilderClass)
         {
@@ -155,15 +155,19 @@ namespace Heroscape_Custom_Card
                 return false;
             }
             
+            var unmatched = new List<SpecialAbility>(Abilities);
+
             foreach (SpecialAbility ability in abilityBuilderClass.Abilities)
             {
                 var match = false;
                 
-                foreach (SpecialAbility currentAbility in Abilities)
+                foreach (SpecialAbility currentAbility in unmatched)
                 {
                     if (ability.IsSameData(currentAbility))
                     {
                         match = true;
+                        unmatched.Remove(currentAbility);
+                        break;
                     }
                 }
 
