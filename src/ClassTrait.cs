@@ -11,7 +11,7 @@ namespace Heroscape_Custom_Card
     {
         private readonly Point _startPoint = new Point(510, 1590);
 
-        private readonly Size _rectsize = new Size(270, 50);
+        private readonly Size _rectSize = new Size(270, 50);
 
 
         private string _trait;
@@ -33,7 +33,7 @@ namespace Heroscape_Custom_Card
             // wraps or is clipped to the box.
             format.Alignment = StringAlignment.Far;
 
-            g.DrawString(_trait, TextFont, TextBrush, new RectangleF(SelectProperStartPoint(), _rectsize), format);
+            g.DrawString(_trait, TextFont, TextBrush, new RectangleF(SelectProperStartPoint(), _rectSize), format);
             format.Dispose();
         }
     }

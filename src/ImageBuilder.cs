@@ -44,7 +44,7 @@ namespace Heroscape_Custom_Card
         /// </summary>
         public Bitmap BuildDisplayImage(UiDataClass uiData)
         {
-            var template = new AdvancedBitmap(_templatePath, uiData.ValyrieName + ".png");
+            var template = new AdvancedBitmap(_templatePath, uiData.ValkyrieName + ".png");
             var image = new Bitmap(template.ImgSize.Width, template.ImgSize.Height);
 
             var drawables = new List<(IDrawable Drawable, int OffsetY)> { (template, 0) };

@@ -256,7 +256,7 @@ namespace Heroscape_Custom_Card
             {
                 Name1 = UIName1.Text,
                 Name2 = UIName2.Text,
-                ValyrieName = comboBoxValkyrie.SelectedIndex > -1 ? ((Valkyrie) comboBoxValkyrie.SelectedItem).DataName : "Aquilla",
+                ValkyrieName = comboBoxValkyrie.SelectedIndex > -1 ? ((Valkyrie) comboBoxValkyrie.SelectedItem).DataName : "Aquilla",
                 SpeciesName = UISpecies.Text,
                 ClassName = UIClass.Text,
                 PersonalityName = UIPersonality.Text,
@@ -635,17 +635,17 @@ namespace Heroscape_Custom_Card
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var saveDinialog = new SaveFileDialog()
+            var saveDialog = new SaveFileDialog()
             {
                 InitialDirectory = Program.SavedCardsPath,
                 Filter = "Heroscape Card | *.hscard"
             };
-            var result = saveDinialog.ShowDialog();
+            var result = saveDialog.ShowDialog();
             if (result != DialogResult.OK)
             {
                 return;
             }
-            var filePath = saveDinialog.FileName;
+            var filePath = saveDialog.FileName;
             SaveCurrentCard(filePath);
 
 
@@ -712,7 +712,7 @@ namespace Heroscape_Custom_Card
 
         private string CorrectAndCopySilhouetteFile(FileInfo fileInfo, UiDataClass uiData)
         {
-            var newImgName = uiData.GetSolhouetteSaveName(fileInfo.Extension);
+            var newImgName = uiData.GetSilhouetteSaveName(fileInfo.Extension);
             if (!CopyImgFile(uiData.PathToCharacterSilhouette, Program.SavedCardsPath + newImgName)) return "";
             if (fileInfo.Name != newImgName)
                 return (Program.SavedCardsPath + newImgName);
@@ -749,18 +749,18 @@ namespace Heroscape_Custom_Card
                 // The flag is set before the dialog opens. It is cleared on cancel and on failure,
                 // and on success it is cleared by PopulateUisFromSave.
                 _isLoadingFromFile = true;
-                var loadDinialog = new OpenFileDialog()
+                var loadDialog = new OpenFileDialog()
                 {
                     InitialDirectory = Program.SavedCardsPath,
                     Filter = "Heroscape Card | *.hscard"
                 };
-                var result = loadDinialog.ShowDialog();
+                var result = loadDialog.ShowDialog();
                 if (result != DialogResult.OK)
                 {
                     _isLoadingFromFile = false;
                     return;
                 }
-                LoadCard(loadDinialog.FileName);
+                LoadCard(loadDialog.FileName);
             }
             catch (Exception)
             {
@@ -794,7 +794,7 @@ namespace Heroscape_Custom_Card
             UIName2.Text = uiDataClass.Name2;
             // Items are matched by their displayed text. If nothing matches, the previous
             // selection stays.
-            foreach (var item in comboBoxValkyrie.Items.Cast<object>().Where(item => item.ToString() == uiDataClass.ValyrieName))
+            foreach (var item in comboBoxValkyrie.Items.Cast<object>().Where(item => item.ToString() == uiDataClass.ValkyrieName))
             {
                 comboBoxValkyrie.SelectedItem = item;
             }

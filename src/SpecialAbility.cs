@@ -10,7 +10,7 @@ namespace Heroscape_Custom_Card
         public string AbilityName { get; set; }
         public string AbilityDetails { get; set; }
 
-        private const int TextSeperationDistance = 45;
+        private const int TextSeparationDistance = 45;
 
         private Font _titleFont;
         private Font _detailFont;
@@ -35,11 +35,11 @@ namespace Heroscape_Custom_Card
         private const int MaxTitleLength = 15;
         private const float MaxTitleWidth = 400;
 
-        public SpecialAbility(string abilityName, string abilitydetails, Font titleFont, Font textFont, Brush brush)
+        public SpecialAbility(string abilityName, string abilityDetails, Font titleFont, Font textFont, Brush brush)
         {
             // The name is upper-cased on creation, but not when it is set through the property.
             AbilityName = ConvertFromSafeFileString(abilityName).ToUpper();
-            AbilityDetails = ConvertFromSafeFileString(abilitydetails);
+            AbilityDetails = ConvertFromSafeFileString(abilityDetails);
 
             _titleFont = titleFont;
             _detailFont = textFont;
@@ -57,7 +57,7 @@ namespace Heroscape_Custom_Card
             var abilityMeasure = g.MeasureString(AbilityName, _titleFont, _drawAreaSize);
             var detailMeasure = g.MeasureString(AbilityDetails, _detailFont, _drawAreaSize);
 
-            var totalHeight = (int)(detailMeasure.Height + abilityMeasure.Height) + TextSeperationDistance;
+            var totalHeight = (int)(detailMeasure.Height + abilityMeasure.Height) + TextSeparationDistance;
 
             return new Size((int)MaxTitleWidth, totalHeight);
         }

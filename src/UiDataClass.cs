@@ -21,7 +21,7 @@ namespace Heroscape_Custom_Card
 
         public string Name1 = "";
         public string Name2 = "";
-        public string ValyrieName = "";
+        public string ValkyrieName = "";
         public string SpeciesName = "";
         public string ClassName = "";
         public string PersonalityName = "";
@@ -53,7 +53,7 @@ namespace Heroscape_Custom_Card
 
             Name1 = fields[0];
             Name2 = fields[1];
-            ValyrieName = fields[2];
+            ValkyrieName = fields[2];
             SpeciesName = fields[3];
             ClassName = fields[4];
             PersonalityName = fields[5];
@@ -86,7 +86,7 @@ namespace Heroscape_Custom_Card
         /// </summary>
         private string FieldsToString()
         {
-            return string.Join(FieldSeparator.ToString(), Name1, Name2, ValyrieName, SpeciesName, ClassName, PersonalityName,
+            return string.Join(FieldSeparator.ToString(), Name1, Name2, ValkyrieName, SpeciesName, ClassName, PersonalityName,
                 BuiltSize, RarityName, PathToCharacterImage, PathToCharacterSilhouette, Life, Move, Range, Attack, Defense,
                 Points);
         }
@@ -106,7 +106,7 @@ namespace Heroscape_Custom_Card
             return GetSaveNameNoExtension() + "Image" + extension;
         }
 
-        public string GetSolhouetteSaveName(string extension)
+        public string GetSilhouetteSaveName(string extension)
         {
             return GetSaveNameNoExtension() + "Silhouette" + extension;
         }

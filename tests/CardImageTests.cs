@@ -70,7 +70,7 @@ namespace Heroscape_Custom_Card.Tests
         public void CardShowsItsFieldsAndTheCharacterImageOnlyWhenGiven()
         {
             var imageArea = new Rectangle(510, 1225, 270, 255);
-            var data = new UiDataClass { ValyrieName = "Aquilla", Name1 = "Agent Carr", Attack = 4, Defense = 12 };
+            var data = new UiDataClass { ValkyrieName = "Aquilla", Name1 = "Agent Carr", Attack = 4, Defense = 12 };
             data.AbilityBuilderClass.AddAbility("Sword", "Strikes twice.");
 
             using (var card = new ImageBuilder(Program.ApplicationPath).BuildDisplayImage(data))

@@ -25,7 +25,7 @@ namespace Heroscape_Custom_Card.Tests
         {
             var card = new UiDataClass
             {
-                Name1 = "Sgt Drake", Name2 = "Alexander", ValyrieName = "Jandar", SpeciesName = "Human",
+                Name1 = "Sgt Drake", Name2 = "Alexander", ValkyrieName = "Jandar", SpeciesName = "Human",
                 ClassName = "Soldiers", PersonalityName = "Valiant", BuiltSize = "MEDIUM 5", RarityName = "UNIQUE HERO",
                 Life = 5, Move = 6, Range = 1, Attack = 3, Defense = 4, Points = 110
             };
