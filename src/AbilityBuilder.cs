@@ -96,12 +96,12 @@ namespace Heroscape_Custom_Card
 
             var totalHeight = 0;
 
-            foreach (SpecialAbility specialAbilityClass in Abilities)
+            foreach (SpecialAbility ability in Abilities)
             {
                 var pointToDraw = new Point(_startPoint.X, _nextY);
-                specialAbilityClass.SetDrawPoint(pointToDraw);
+                ability.SetDrawPoint(pointToDraw);
 
-                var abilitySize = specialAbilityClass.GetTotalDrawSize(g);
+                var abilitySize = ability.GetTotalDrawSize(g);
                 
                 // The height is counted before the check, but spacing only after a successful
                 // draw. With heights 400 and 400 the total reaches 825 and both fit. A third
@@ -111,7 +111,7 @@ namespace Heroscape_Custom_Card
 
                 if (totalHeight <= MaxHeight)
                 {
-                    specialAbilityClass.Draw(g);
+                    ability.Draw(g);
                     totalHeight += AbilitySpacing;
                 }
                 else
@@ -124,9 +124,9 @@ namespace Heroscape_Custom_Card
 
         public void CleanUp()
         {
-            foreach (SpecialAbility specialAbilityClass in Abilities)
+            foreach (SpecialAbility ability in Abilities)
             {
-                specialAbilityClass.CleanUp();
+                ability.CleanUp();
             }
         }
 
@@ -148,16 +148,16 @@ namespace Heroscape_Custom_Card
         /// Counts must match and every ability in the other builder needs an equal one here.
         /// Each ability here matches only one ability of the other builder.
         /// </summary>
-        public bool IsSameData(AbilityBuilder abilityBuilderClass)
+        public bool IsSameData(AbilityBuilder other)
         {
-            if (Abilities.Count() != abilityBuilderClass.Abilities.Count())
+            if (Abilities.Count() != other.Abilities.Count())
             {
                 return false;
             }
             
             var unmatched = new List<SpecialAbility>(Abilities);
 
-            foreach (SpecialAbility ability in abilityBuilderClass.Abilities)
+            foreach (SpecialAbility ability in other.Abilities)
             {
                 var match = false;
                 

@@ -81,7 +81,7 @@ namespace Heroscape_Custom_Card
             this.buttonClearAbility = new System.Windows.Forms.Button();
             this.UILoadCharacterImage = new System.Windows.Forms.TextBox();
             this.UILoadCharacterSilhouette = new System.Windows.Forms.TextBox();
-            this.RBuilding = new System.Windows.Forms.Label();
+            this.labelBuilding = new System.Windows.Forms.Label();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -543,14 +543,14 @@ namespace Heroscape_Custom_Card
             this.UILoadCharacterSilhouette.DragEnter += new System.Windows.Forms.DragEventHandler(this.UILoadCharacterSilhouette_DragEnter);
             this.UILoadCharacterSilhouette.Leave += new System.EventHandler(this.UILoadCharacterSilhouette_Leave);
             // 
-            // RBuilding
+            // labelBuilding
             // 
-            this.RBuilding.AutoSize = true;
-            this.RBuilding.Location = new System.Drawing.Point(920, 482);
-            this.RBuilding.Name = "RBuilding";
-            this.RBuilding.Size = new System.Drawing.Size(53, 13);
-            this.RBuilding.TabIndex = 49;
-            this.RBuilding.Text = "Building...";
+            this.labelBuilding.AutoSize = true;
+            this.labelBuilding.Location = new System.Drawing.Point(920, 482);
+            this.labelBuilding.Name = "labelBuilding";
+            this.labelBuilding.Size = new System.Drawing.Size(53, 13);
+            this.labelBuilding.TabIndex = 49;
+            this.labelBuilding.Text = "Building...";
             // 
             // menuStrip1
             // 
@@ -607,7 +607,7 @@ namespace Heroscape_Custom_Card
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1066, 504);
-            this.Controls.Add(this.RBuilding);
+            this.Controls.Add(this.labelBuilding);
             this.Controls.Add(this.UILoadCharacterSilhouette);
             this.Controls.Add(this.UILoadCharacterImage);
             this.Controls.Add(this.buttonClearAbility);
@@ -723,7 +723,7 @@ namespace Heroscape_Custom_Card
         private Button buttonClearAbility;
         private TextBox UILoadCharacterImage;
         private TextBox UILoadCharacterSilhouette;
-        private Label RBuilding;
+        private Label labelBuilding;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem saveToolStripMenuItem;

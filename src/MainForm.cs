@@ -23,7 +23,7 @@ namespace Heroscape_Custom_Card
 
         private readonly ImageBuilder _imageBuilder = new ImageBuilder(Program.ApplicationPath);
         private UiDataClass _lastUiDataClass = new UiDataClass();
-        private object ImgBuildLock;
+        private object _imgBuildLock;
         private Bitmap _displayImage;
         private bool _forceRefresh;
         private bool _isLoadingFromFile;
@@ -46,20 +46,20 @@ namespace Heroscape_Custom_Card
         public MainForm(string cardFilePath)
         {
             InitializeComponent();
-            ImgBuildLock = new object();
+            _imgBuildLock = new object();
             Load += (sender, e) => LoadCard(cardFilePath);
         }
 
         public MainForm()
         {
             InitializeComponent();
-            ImgBuildLock = new object();
+            _imgBuildLock = new object();
         }
 
         private void MainForm_Load(object sender, EventArgs e)
         {
             // The label stays hidden until an export is running.
-            RBuilding.Visible = false;
+            labelBuilding.Visible = false;
             LoadData();
             LoadUi();
         }
@@ -226,21 +226,21 @@ namespace Heroscape_Custom_Card
         {
             // Builds that overlap take turns here, because they share _imageBuilder and
             // _displayImage.
-            lock (ImgBuildLock)
+            lock (_imgBuildLock)
             {
                 var uiData = data as UiDataClass;
                 _displayImage = _imageBuilder.BuildDisplayImage(uiData);
                 // The preview is a quarter-size copy in each dimension, for example 1600x2000
                 // becomes 400x500. CenterImage shows it unscaled rather than stretched as the
                 // designer set it.
-                var temp = new Bitmap(_displayImage, _displayImage.Size.Width / 4, _displayImage.Size.Height / 4);
+                var preview = new Bitmap(_displayImage, _displayImage.Size.Width / 4, _displayImage.Size.Height / 4);
                 // Controls may only be changed on the UI thread. The preview it replaces is
                 // disposed there.
                 BeginInvoke(new MethodInvoker(() =>
                 {
                     pictureBoxBuiltCard.SizeMode = PictureBoxSizeMode.CenterImage;
                     var previous = pictureBoxBuiltCard.Image;
-                    pictureBoxBuiltCard.Image = temp;
+                    pictureBoxBuiltCard.Image = preview;
                     previous?.Dispose();
                 }));
                 // The full-size render is disposed only after the scaled copy exists, so the copy
@@ -337,9 +337,9 @@ namespace Heroscape_Custom_Card
         }
         private void UISize_Leave(object sender, EventArgs e)
         {
-            int maker;
+            int value;
             // Text that is not a number is reset to "0" so that the box and the render agree.
-            if (!int.TryParse(UISize.Text, out maker))
+            if (!int.TryParse(UISize.Text, out value))
             {
                 UISize.Text = "0";
             }
@@ -399,8 +399,8 @@ namespace Heroscape_Custom_Card
         /// </summary>
         private void VerifyIntUi(TextBox ui)
         {
-            int maker;
-            if (!int.TryParse(ui.Text, out maker))
+            int value;
+            if (!int.TryParse(ui.Text, out value))
             {
                 ui.Text = "0";
             }
@@ -410,9 +410,9 @@ namespace Heroscape_Custom_Card
         private int GetIntFromUi(TextBox ui)
         {
             // Text that is not a number reads as 0, without changing the box.
-            int maker = 0;
-            int.TryParse(ui.Text, out maker);
-            return maker;
+            int value = 0;
+            int.TryParse(ui.Text, out value);
+            return value;
         }
 
 
@@ -533,7 +533,7 @@ namespace Heroscape_Custom_Card
             // The button stays disabled and the "Building..." label stays visible until
             // SaveCompleted runs. This stops a second export from starting on top of the first.
             buttonSave.Enabled = false;
-            RBuilding.Visible = true;
+            labelBuilding.Visible = true;
             SaveDisplayImage();
         }
 
@@ -554,7 +554,7 @@ namespace Heroscape_Custom_Card
                 return;
             }
             buttonSave.Enabled = true;
-            RBuilding.Visible = false;
+            labelBuilding.Visible = false;
         }
 
         private void BuildImageToSave(object data)
@@ -679,10 +679,10 @@ namespace Heroscape_Custom_Card
                 // File.Create truncates an existing card file. The whole card is written as one
                 // line from ToFileString.
                 currentStream = File.Create(filePath);
-                var cardPopulated = new StreamWriter(currentStream);
-                cardPopulated.WriteLine(data.ToFileString());
-                cardPopulated.Flush();
-                cardPopulated.Close();
+                var writer = new StreamWriter(currentStream);
+                writer.WriteLine(data.ToFileString());
+                writer.Flush();
+                writer.Close();
             }
             catch (Exception e) {
                 MessageBox.Show("Error Occured While Saving :" + e.Message);

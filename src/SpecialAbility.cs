@@ -29,8 +29,8 @@ namespace Heroscape_Custom_Card
         /// These markers replace commas and newlines in saved names and details, so a file line
         /// stays "name,details". Details that already contain these sequences will not round-trip.
         /// </summary>
-        private const string SafeChar = "#$^";
-        private const string SafeCharII = "&%*";
+        private const string SafeComma = "#$^";
+        private const string SafeNewLine = "&%*";
 
         private const int MaxTitleLength = 15;
         private const float MaxTitleWidth = 400;
@@ -120,12 +120,12 @@ namespace Heroscape_Custom_Card
 
         private static string ConvertToSafeFileString(string strToConvert)
         {
-            return strToConvert.Replace(",", SafeChar).Replace("\n", SafeCharII);
+            return strToConvert.Replace(",", SafeComma).Replace("\n", SafeNewLine);
         }
 
         private static string ConvertFromSafeFileString(string strToConvert)
         {
-            return strToConvert.Replace(SafeChar, ",").Replace(SafeCharII, "\n");
+            return strToConvert.Replace(SafeComma, ",").Replace(SafeNewLine, "\n");
         }
 
         /// <summary>

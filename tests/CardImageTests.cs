@@ -55,9 +55,9 @@ namespace Heroscape_Custom_Card.Tests
                 button.PerformClick();
 
                 Assert.False(button.Enabled);
-                Assert.True(Find<Label>(form, "RBuilding").Visible);
+                Assert.True(Find<Label>(form, "labelBuilding").Visible);
                 WaitFor(() => button.Enabled);
-                Assert.False(Find<Label>(form, "RBuilding").Visible);
+                Assert.False(Find<Label>(form, "labelBuilding").Visible);
             }
             using (var image = new Bitmap(png))
             {
