@@ -26,12 +26,8 @@ namespace Heroscape_Custom_Card
 
         public virtual String ToCSV()
         {
-            var comma = ',';
-
             // "id,name", the form Parse reads back.
-            var stringToReturn = DataId.ToString() + comma + DataName;
-
-            return stringToReturn;
+            return DataId.ToString() + ',' + DataName;
         }
 
         public override string ToString()

@@ -75,12 +75,11 @@ namespace Heroscape_Custom_Card
         /// </summary>
         private static string ToShortPathName(string longName)
         {
-            var s = new System.Text.StringBuilder(1000);
-            var iSize = (uint)s.Capacity;
+            var shortPath = new System.Text.StringBuilder(1000);
 
-            GetShortPathName(longName, s, iSize);
+            GetShortPathName(longName, shortPath, (uint)shortPath.Capacity);
 
-            return s.ToString();
+            return shortPath.ToString();
         }
     }
 }

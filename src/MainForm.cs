@@ -123,20 +123,16 @@ namespace Heroscape_Custom_Card
                         switch (holder)
                         {
                             case DataType.Classes:
-                                var cClass = new CharClass(nextLine);
-                                _charClasses.Add(cClass);
+                                _charClasses.Add(new CharClass(nextLine));
                                 break;
                             case DataType.Personalities:
-                                var pers = new Personality(nextLine);
-                                _personalities.Add(pers);
+                                _personalities.Add(new Personality(nextLine));
                                 break;
                             case DataType.Species:
-                                var spec = new Species(nextLine);
-                                _species.Add(spec);
+                                _species.Add(new Species(nextLine));
                                 break;
                             case DataType.Valkyries:
-                                var valk = new Valkyrie(nextLine);
-                                _valkyries.Add(valk);
+                                _valkyries.Add(new Valkyrie(nextLine));
                                 break;
                         }
 
@@ -217,8 +213,7 @@ namespace Heroscape_Custom_Card
             _lastUiDataClass = data;
             // The card is rendered on a worker task so the form stays responsive. Each task gets
             // its own snapshot, so later edits do not change a build already in progress.
-            var imgBuilder = new Task(BuildDisplayImage, data);
-            imgBuilder.Start();
+            new Task(BuildDisplayImage, data).Start();
         }
 
 
@@ -272,11 +267,6 @@ namespace Heroscape_Custom_Card
                 PathToCharacterSilhouette = UILoadCharacterSilhouette.Text,
                 RarityName = comboBoxRarity.SelectedIndex > -1 ? comboBoxRarity.SelectedItem.ToString() : "COMMON"
             };
-                
-            if (comboBoxRarity.SelectedIndex > -1)
-            {                
-                uiData.RarityName = comboBoxRarity.SelectedItem.ToString();
-            }
             return uiData;
         }
 
@@ -540,8 +530,7 @@ namespace Heroscape_Custom_Card
         private void SaveDisplayImage()
         {
             var data = BuildUiStruct();
-            var imgBuilder = new Task(BuildImageToSave, data);
-            imgBuilder.Start();
+            new Task(BuildImageToSave, data).Start();
         }
 
         private void SaveCompleted()
@@ -645,8 +634,7 @@ namespace Heroscape_Custom_Card
             {
                 return;
             }
-            var filePath = saveDialog.FileName;
-            SaveCurrentCard(filePath);
+            SaveCurrentCard(saveDialog.FileName);
 
 
         }
@@ -782,8 +770,7 @@ namespace Heroscape_Custom_Card
                 {
                     stringBuilder.Append(fileReader.ReadLine());
                 }
-                var data = stringBuilder.ToString();
-                PopulateUisFromSave(new UiDataClass(data));
+                PopulateUisFromSave(new UiDataClass(stringBuilder.ToString()));
             }
 
         }

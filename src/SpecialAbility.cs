@@ -19,7 +19,7 @@ namespace Heroscape_Custom_Card
         /// Width 400 sets the detail text wrapping. Height 836 clips the measured details to the
         /// card's ability area.
         /// </summary>
-        private readonly Size _drawAreaSize = new Size(400, 836);
+        private readonly Size _drawAreaSize = new Size(MaxTitleWidth, 836);
 
         private Brush _brush;
 
@@ -33,7 +33,7 @@ namespace Heroscape_Custom_Card
         private const string SafeNewLine = "&%*";
 
         private const int MaxTitleLength = 15;
-        private const float MaxTitleWidth = 400;
+        private const int MaxTitleWidth = 400;
 
         public SpecialAbility(string abilityName, string abilityDetails, Font titleFont, Font textFont, Brush brush)
         {
@@ -59,7 +59,7 @@ namespace Heroscape_Custom_Card
 
             var totalHeight = (int)(detailMeasure.Height + abilityMeasure.Height) + TextSeparationDistance;
 
-            return new Size((int)MaxTitleWidth, totalHeight);
+            return new Size(MaxTitleWidth, totalHeight);
         }
 
         public void Draw(Graphics g)
