@@ -2,8 +2,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
 
-using Heroscape_Custom_Card;
-
 namespace Heroscape_Custom_Card
 {
     public class AbilityBuilder : IDrawable

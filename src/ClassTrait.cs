@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Heroscape_Custom_Card;
 
 namespace Heroscape_Custom_Card
 {

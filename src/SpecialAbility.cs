@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Heroscape_Custom_Card;
 
 namespace Heroscape_Custom_Card
 {

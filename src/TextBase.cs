@@ -1,5 +1,4 @@
 using System.Drawing;
-using Heroscape_Custom_Card;
 
 namespace Heroscape_Custom_Card
 {
