@@ -79,9 +79,9 @@ namespace Heroscape_Custom_Card
 
         private void LoadData()
         {
-            // Lines that come before the first section header are ignored, because holder is still
+            // Lines that come before the first section header are ignored, because section is still
             // NOT_SET.
-            var holder = DataType.NOT_SET;
+            var section = DataType.NOT_SET;
             _valkyries = new List<Valkyrie>();
             _species = new List<Species>();
             _personalities = new List<Personality>();
@@ -105,22 +105,22 @@ namespace Heroscape_Custom_Card
                         switch (nextLine)
                         {
                             case "[CLASSES]":
-                                holder = DataType.Classes;
+                                section = DataType.Classes;
                                 // A header line only switches the section. Inside the do-while,
                                 // continue goes to the loop condition, which is true for a
                                 // non-null line.
                                 continue;
                             case "[PERSONALITIES]":
-                                holder = DataType.Personalities;
+                                section = DataType.Personalities;
                                 continue;
                             case "[SPECIES]":
-                                holder = DataType.Species;
+                                section = DataType.Species;
                                 continue;
                             case "[VALKYRIES]":
-                                holder = DataType.Valkyries;
+                                section = DataType.Valkyries;
                                 continue;
                         }
-                        switch (holder)
+                        switch (section)
                         {
                             case DataType.Classes:
                                 _charClasses.Add(new CharClass(nextLine));
